@@ -533,8 +533,10 @@ public class DetectionContainer : MonoBehaviour {
 			else if(col.gameObject.name=="C3")
 			{
 				
-				// In this level the C3, C4 and C5 branches skip Hanger2False, so Hanger2 stays
-				// enabled and Hanger1 is not switched back on by these branches.
+				Hanger2False();
+				
+				// As at C1 and C2, Hanger2False hands the next pick-up back to Hanger1; only the
+				// final spot C5 leaves both hooks as they are.
 				GameObject.Find("C3").GetComponent<BoxCollider>().enabled=false;
 				GameObject.Find("C3").transform.GetChild(1).gameObject.SetActive(false);
 				col.gameObject.transform.GetChild(0).gameObject.SetActive(true);
@@ -550,6 +552,8 @@ public class DetectionContainer : MonoBehaviour {
 			
 			else if(col.gameObject.name=="C4")
 			{
+				Hanger2False();
+				
 				GameObject.Find("C4").GetComponent<BoxCollider>().enabled=false;
 				GameObject.Find("C4").transform.GetChild(1).gameObject.SetActive(false);
 				col.gameObject.transform.GetChild(0).gameObject.SetActive(true);

@@ -22,6 +22,7 @@ public class LevelTests {
 	[InlineData("level1(1)")]
 	[InlineData("level2(1)")]
 	[InlineData("level3(1)")]
+	[InlineData("level4(1)")]
 	[InlineData("level5(1)")]
 	public void EachLevelPlaysThroughAndFinishesTwoSecondsAfterTheLastPlacement(string level)
 	{
