@@ -47,7 +47,7 @@ public class DetectionContainer : MonoBehaviour {
 			}
 			else if(Application.loadedLevelName == "level2(1)")
 			{
-				TriggerForLevel112(col);
+				TriggerForLevel2(col);
 				Debug.Log("L2");
 				
 			}
@@ -202,7 +202,7 @@ public class DetectionContainer : MonoBehaviour {
 	/// Used for the scene named level2(1). Here the containers are named CCC1 to CCC6 instead of
 	/// ContainerOne and so on, and the hook always shows child 0 rather than a child per container.
 	/// </summary>
-	void TriggerForLevel112(Collider col)
+	void TriggerForLevel2(Collider col)
 	{
 		// CCC ontain nia kaaj korbya
 		//hange1 triggered
